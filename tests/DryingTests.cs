@@ -1,0 +1,55 @@
+using System.Globalization;
+using UnityEngine;
+using Xunit;
+
+public class DryingTests : Game
+{
+	static void Hang(params int[] toys)
+	{
+		foreach (int toy in toys) Play(string.Format(CultureInfo.InvariantCulture, "drag btoyy{0} {1} 1.5", toy, toy - 4.5f));
+	}
+
+	static void IntoBasket(params int[] toys)
+	{
+		foreach (int toy in toys) Play("drag rToy" + toy + " -2.5 -0.8");
+		Play("wait 8");
+	}
+
+	[Fact]
+	public void ToysHangDryAndGoToTheBasket()
+	{
+		Player.Start(4);
+		Hang(1, 4, 5, 6);
+		Play("wait 0.1");
+		Assert.False(Find("btoyy1").activeSelf);
+		Assert.Equal(1f, Find("rToy1").GetComponent<tk2dSprite>().color.a);
+		Play("wait 8.5");
+		Assert.Equal(1f, Find("waterEffect6").GetComponent<tk2dSprite>().color.a);
+		IntoBasket(1, 4, 5, 6);
+		Assert.Equal(5, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void AToyOnAnotherSlotGoesBackAndTheBackKeyReturns()
+	{
+		Player.Start(4);
+		Play("drag btoyy1 -0.5 1.5");
+		Assert.Equal(Vector3.zero, At("btoyy1"));
+		Assert.Equal("1", Find("btoyy1").tag);
+		Play("key Escape", "wait 0.1");
+		Assert.Equal(3, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void AnUnlockedToyMustBeDriedToo()
+	{
+		PlayerPrefsX.SetBool("unlockcat", false);
+		Player.Start(4);
+		Hang(1, 2, 4, 5, 6);
+		Play("wait 8.5");
+		IntoBasket(1, 4, 5, 6);
+		Assert.Equal(4, Application.loadedLevel);
+		IntoBasket(2);
+		Assert.Equal(5, Application.loadedLevel);
+	}
+}
