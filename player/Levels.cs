@@ -92,6 +92,8 @@ static class Levels
 	{
 		GameObject scene = new GameObject("RoomCleaningScene");
 		scene.AddComponent<RoomCleaningScene>();
+		Place("toolBar", -4.27f, 0f);
+		Place("toolBox", -0.8499999f, 0f);
 		Stains(Tool("mopeTool", scene), "mopeObj", 11, -6f, -1.5f);
 		Stains(Tool("duster", scene), "dusterObj", 5, -3f, 1.5f);
 		Stains(Tool("spoung", scene), "spoungObj", 1, 2f, 0.5f);
