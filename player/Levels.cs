@@ -104,6 +104,7 @@ static class Levels
 		new GameObject("ToySetUp").AddComponent<ToySetUp>();
 		Tag("bbtoy");
 		Slots();
+		for (int i = 1; i <= 8; i++) Sprite("toy" + i).color = new Color(1f, 1f, 1f, 0f);
 	}
 
 	static void Final()
