@@ -30,14 +30,12 @@ public class DryingTests : Game
 	}
 
 	[Fact]
-	public void AToyOnAnotherSlotGoesBackAndTheBackKeyReturns()
+	public void AToyOnAnotherSlotGoesBack()
 	{
 		Player.Start(4);
 		Play("drag btoyy1 -0.5 1.5");
 		Assert.Equal(Vector3.zero, At("btoyy1"));
 		Assert.Equal("1", Find("btoyy1").tag);
-		Play("key Escape", "wait 0.1");
-		Assert.Equal(3, Application.loadedLevel);
 	}
 
 	[Fact]

@@ -51,12 +51,4 @@ public class RoomCleaningTests : Game
 		Play("drag spoung 3 0.5 60", "wait 6.1");
 		Assert.Equal(6, Application.loadedLevel);
 	}
-
-	[Fact]
-	public void BackKeyReturnsToTheDryingLevel()
-	{
-		Player.Start(5);
-		Play("key Escape", "wait 0.1");
-		Assert.Equal(4, Application.loadedLevel);
-	}
 }

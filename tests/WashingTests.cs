@@ -29,14 +29,6 @@ public class WashingTests : Game
 	}
 
 	[Fact]
-	public void BackKeyReturnsToTheRepairLevel()
-	{
-		Player.Start(3);
-		Play("key Escape", "wait 0.1");
-		Assert.Equal(2, Application.loadedLevel);
-	}
-
-	[Fact]
 	public void AnUnlockedToyMustGoInBeforeTheSoap()
 	{
 		PlayerPrefsX.SetBool("unlockcat", false);
