@@ -60,6 +60,8 @@ public class FinalTests : Game
 		End(0, 4);
 		Assert.Equal(0f, At("fbdialog").x, 2);
 		Assert.Equal("2", Find("Count").GetComponent<tk2dTextMesh>().text);
+		Play("send FinalScene btnEvntHanler 1", "wait 0.1");
+		Assert.Equal(7, Application.loadedLevel);
 	}
 
 	[Fact]

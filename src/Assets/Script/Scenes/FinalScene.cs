@@ -59,6 +59,7 @@ public class FinalScene : MonoBehaviour {
 
 		else if (fcounter == 3 || fcounter < 6) {
 				if (!PlayerPrefsX.GetBool ("unlocklion", true)) {
+						GameManager.Instance.isDialogVisible = true;
 						GameObject.Find ("sd").SetActive (true);
 						GameObject.Find ("Count").GetComponent<tk2dTextMesh> ().text = "" + (6 - PlayerPrefs.GetInt ("facebook_dialog", 0));
 					
