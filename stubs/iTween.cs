@@ -54,10 +54,10 @@ public class iTween : MonoBehaviour
 		float t = duration > 0 ? Math.Min(elapsed / duration, 1f) : 1f;
 		Apply(forward ? t : 1f - t);
 		if (t < 1f) return;
-		object loop = args["loopType"];
-		if (loop == null || (LoopType)loop == LoopType.none) Destroy(this);
+		LoopType loop = args["loopType"] == null ? LoopType.none : (LoopType)args["loopType"];
+		if (loop == LoopType.none) Destroy(this);
+		if (loop == LoopType.pingPong) forward = !forward;
 		elapsed = 0f;
-		forward = loop != null && (LoopType)loop == LoopType.pingPong ? !forward : true;
 		if (args["onComplete"] != null) ((GameObject)args["onCompleteTarget"] ?? gameObject).SendMessage((string)args["onComplete"]);
 	}
 
