@@ -76,9 +76,7 @@ public static class Player
 
 	static void Touch(GameObject target, string message)
 	{
-		if (!target.activeInHierarchy) return;
-		foreach (Component c in target.components.ToArray())
-			if (c is MonoBehaviour && c.alive) PlayerLoop.Invoke(c, message, null);
+		if (target.activeInHierarchy) target.Message(message, null);
 	}
 
 	static void Add(GameObject target, string component, string[] w)

@@ -104,11 +104,15 @@ namespace UnityEngine
 
 		public void SendMessage(string methodName, object value)
 		{
-			if (!activeInHierarchy) return;
+			if (activeInHierarchy && !Message(methodName, value)) Debug.Log("SendMessage " + methodName + " has no receiver!");
+		}
+
+		internal bool Message(string methodName, object value)
+		{
 			bool received = false;
 			foreach (Component c in components.ToArray())
 				if (c is MonoBehaviour && c.alive) received |= PlayerLoop.Invoke(c, methodName, value);
-			if (!received) Debug.Log("SendMessage " + methodName + " has no receiver!");
+			return received;
 		}
 
 		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
