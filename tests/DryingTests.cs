@@ -1,14 +1,8 @@
-using System.Globalization;
 using UnityEngine;
 using Xunit;
 
 public class DryingTests : Game
 {
-	static void Hang(params int[] toys)
-	{
-		foreach (int toy in toys) Play(string.Format(CultureInfo.InvariantCulture, "drag btoyy{0} {1} 1.5", toy, toy - 4.5f));
-	}
-
 	static void IntoBasket(params int[] toys)
 	{
 		foreach (int toy in toys) Play("drag rToy" + toy + " -2.5 -0.8");
@@ -19,7 +13,7 @@ public class DryingTests : Game
 	public void ToysHangDryAndGoToTheBasket()
 	{
 		Player.Start(4);
-		Hang(1, 4, 5, 6);
+		ToSlots("btoyy", 1, 4, 5, 6);
 		Play("wait 0.1");
 		Assert.False(Find("btoyy1").activeSelf);
 		Assert.Equal(1f, Find("rToy1").GetComponent<tk2dSprite>().color.a);
@@ -43,7 +37,7 @@ public class DryingTests : Game
 	{
 		PlayerPrefsX.SetBool("unlockcat", false);
 		Player.Start(4);
-		Hang(1, 2, 4, 5, 6);
+		ToSlots("btoyy", 1, 2, 4, 5, 6);
 		Play("wait 8.5");
 		IntoBasket(1, 4, 5, 6);
 		Assert.Equal(4, Application.loadedLevel);

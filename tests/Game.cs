@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -24,6 +25,12 @@ public abstract class Game : IDisposable
 	protected static void Play(params string[] moves)
 	{
 		foreach (string move in moves) Player.Do(move);
+	}
+
+	// Drags each toy N of a row (btoyy, bbtoy) onto rack or shelf slot N, whose middle is (N-4.5, 1.5).
+	protected static void ToSlots(string row, params int[] toys)
+	{
+		foreach (int toy in toys) Play(string.Format(CultureInfo.InvariantCulture, "drag {0}{1} {2} 1.5", row, toy, toy - 4.5f));
 	}
 
 	protected static GameObject Find(string name) { return GameObject.Find(name); }

@@ -1,4 +1,3 @@
-using System.Globalization;
 using UnityEngine;
 using Xunit;
 
@@ -6,7 +5,7 @@ public class ToySetUpTests : Game
 {
 	static void Shelve(params int[] toys)
 	{
-		foreach (int toy in toys) Play(string.Format(CultureInfo.InvariantCulture, "drag bbtoy{0} {1} 1.5", toy, toy - 4.5f));
+		ToSlots("bbtoy", toys);
 		Play("wait 5.6");
 	}
 
