@@ -1,6 +1,6 @@
 // The console player: the stand-in for Unity's player, and the program's start. It builds each level from the
 // level table (Levels.cs), runs frames at 30 a second and passes on a player's moves, one a line from standard input:
-//   wait S | send OBJECT METHOD [VALUE] | drag OBJECT X Y [FRAMES] | key KEY | add OBJECT COMPONENT [FIELD=VALUE ...] | show OBJECT
+//   wait S | send OBJECT METHOD [VALUE] | drag OBJECT X Y [FRAMES] | key KEY [FRAMES] | add OBJECT COMPONENT [FIELD=VALUE ...] | show OBJECT
 using System;
 using System.Globalization;
 using System.IO;
@@ -38,7 +38,7 @@ public static class Player
 			case "wait": Frames((int)Math.Round(Number(w[1]) * 30)); break;
 			case "send": GameObject.Find(w[1]).SendMessage(w[2], w.Length > 3 ? Value(string.Join(" ", w, 3, w.Length - 3)) : null); break;
 			case "drag": Drag(GameObject.Find(w[1]), Number(w[2]), Number(w[3]), w.Length > 4 ? int.Parse(w[4]) : 10); break;
-			case "key": Input.held = (KeyCode)Enum.Parse(typeof(KeyCode), w[1]); Frames(1); break;
+			case "key": Input.down = (KeyCode)Enum.Parse(typeof(KeyCode), w[1]); Frames(w.Length > 2 ? int.Parse(w[2]) : 1); break;
 			case "add": Add(GameObject.Find(w[1]), w[2], w); break;
 			case "show": Show(GameObject.Find(w[1])); break;
 			default: Console.WriteLine("unknown move: " + line); break;

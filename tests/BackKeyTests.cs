@@ -10,7 +10,7 @@ public class BackKeyTests : Game
 	public void BackKeyReturnsToTheLevelBefore(int level, int before)
 	{
 		Player.Start(level);
-		Play("key Escape", "wait 0.1");
+		Play("key Escape 3", "wait 0.1");
 		Assert.Equal(before, Application.loadedLevel);
 	}
 }

@@ -70,6 +70,10 @@ public class ComponentTests : Game
 		Assert.True(Find("fx").particleSystem.isPlaying);
 		Assert.False(Find("snd").audio.isPlaying);
 		Assert.Equal(-3.41f, At("toolBar").x, 2);
+
+		Play("add brush DragAlphaDECMultiHalf rectSpr=tip spr8=dust8 spr9=dust9 decreasingVal=0.1", "drag brush 3 3 5");
+		Assert.Equal(0.5f, Find("dust8").GetComponent<tk2dSprite>().color.a, 2);
+		Assert.Equal(0.5f, Find("dust9").GetComponent<tk2dSprite>().color.a, 2);
 	}
 
 	[Fact]

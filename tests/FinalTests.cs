@@ -94,6 +94,7 @@ public class FinalTests : Game
 	public void PhotoCaptureWaitsForTheDialogThenSavesTheScreen()
 	{
 		End(0, 0);
+		Assert.Same(Find("FSCMainScript").GetComponent<FSCMainScript>(), FSCMainScript.Instance);
 		Play("send FSCMainScript CaptureButtonUp");
 		Assert.DoesNotContain("showProgressDialog", Printed);
 		Play("send FinalScene onCross", "send FSCMainScript CaptureButtonUp");

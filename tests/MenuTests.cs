@@ -97,8 +97,8 @@ public class MenuTests : Game
 	public void BackKeyAsksToExitAndYesQuits()
 	{
 		Launch(0, 0);
-		Play("key Escape");
-		Assert.Contains("android: showAlert(exitGame, MainMenu, Are you sure you want to exit ?)", Printed);
+		Play("key Escape 3");
+		Assert.Equal(1, Printed.Split("android: showAlert(exitGame, MainMenu, Are you sure you want to exit ?)").Length - 1);
 		Play("send MainMenu exitGame yes");
 		Assert.True(Player.Ended);
 	}

@@ -20,7 +20,7 @@ public class FSCMainScript : MonoBehaviour
 		{
 			if (instance == null)
 			{
-				instance = new FSCMainScript();
+				instance = (FSCMainScript)FindObjectOfType(typeof(FSCMainScript));
 			}
 			return instance;
 		}

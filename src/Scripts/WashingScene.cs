@@ -79,7 +79,7 @@ public class WashingScene : MonoBehaviour {
 	// Update is called once per frame//
 	void Update () {
 		if(Application.platform ==RuntimePlatform.Android){
-			if (Input.GetKey(KeyCode.Escape)) { 
+			if (Input.GetKeyDown(KeyCode.Escape)) { 
 				Debug.Log("hiiiii");
 				Application.LoadLevel(2);
 			}

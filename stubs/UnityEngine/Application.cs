@@ -35,17 +35,16 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		internal static KeyCode? held;
+		internal static KeyCode? down;
 		internal static bool mouseDown, mouseUp;
 
 		public static Vector3 mousePosition { get; internal set; }
 
-		public static bool GetKey(KeyCode code) { return held == code; }
-		public static bool GetKeyDown(KeyCode code) { return held == code; }
+		public static bool GetKeyDown(KeyCode code) { return down == code; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && mouseDown; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && mouseUp; }
 
-		internal static void NextFrame() { held = null; mouseDown = mouseUp = false; }
+		internal static void NextFrame() { down = null; mouseDown = mouseUp = false; }
 	}
 
 	public static class Screen

@@ -33,6 +33,14 @@ namespace UnityEngine
 			(c != null ? c.gameObject : (GameObject)target).keep = true;
 		}
 
+		public static Object FindObjectOfType(Type type)
+		{
+			foreach (GameObject o in PlayerLoop.objects)
+				foreach (Component c in o.components)
+					if (type.IsInstanceOfType(c) && c.alive && o.activeInHierarchy) return c;
+			return null;
+		}
+
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			GameObject from = (GameObject)original;

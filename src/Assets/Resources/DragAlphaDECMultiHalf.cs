@@ -1004,13 +1004,13 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
         #region 8
         if (spr8 != null)
         {
-            if (transform.position.x > spr8.transform.position.x + spr8.GetBounds().min.x / 2)
+            if (rectSpr.transform.position.x > spr8.transform.position.x + spr8.GetBounds().min.x / 2)
             {
-                if (transform.position.y > spr8.transform.position.y + spr8.GetBounds().min.y / 2)
+                if (rectSpr.transform.position.y > spr8.transform.position.y + spr8.GetBounds().min.y / 2)
                 {
-                    if (transform.position.x < spr8.transform.position.x + spr8.GetBounds().max.x / 2)
+                    if (rectSpr.transform.position.x < spr8.transform.position.x + spr8.GetBounds().max.x / 2)
                     {
-                        if (transform.position.y < spr8.transform.position.y + spr8.GetBounds().max.y / 2)
+                        if (rectSpr.transform.position.y < spr8.transform.position.y + spr8.GetBounds().max.y / 2)
                         {
 
                             if (!chk8)
@@ -1103,13 +1103,13 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
         #region 9
         if (spr9 != null)
         {
-            if (transform.position.x > spr9.transform.position.x + spr9.GetBounds().min.x / 2)
+            if (rectSpr.transform.position.x > spr9.transform.position.x + spr9.GetBounds().min.x / 2)
             {
-                if (transform.position.y > spr9.transform.position.y + spr9.GetBounds().min.y / 2)
+                if (rectSpr.transform.position.y > spr9.transform.position.y + spr9.GetBounds().min.y / 2)
                 {
-                    if (transform.position.x < spr9.transform.position.x + spr9.GetBounds().max.x / 2)
+                    if (rectSpr.transform.position.x < spr9.transform.position.x + spr9.GetBounds().max.x / 2)
                     {
-                        if (transform.position.y < spr9.transform.position.y + spr9.GetBounds().max.y / 2)
+                        if (rectSpr.transform.position.y < spr9.transform.position.y + spr9.GetBounds().max.y / 2)
                         {
 
                             if (!chk9)

@@ -94,7 +94,7 @@ public class RepairScene : MonoBehaviour {
 
 		if (Application.platform == RuntimePlatform.Android) {
 			
-			if (Input.GetKey (KeyCode.Escape)) {
+			if (Input.GetKeyDown (KeyCode.Escape)) {
 				Debug.Log ("hiiiii");
 				Destroy(GameObject.Find("bgSound"));
 				Application.LoadLevel(1);

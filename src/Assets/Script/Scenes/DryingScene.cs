@@ -47,7 +47,7 @@ public class DryingScene : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		if (Application.platform == RuntimePlatform.Android && Input.GetKey (KeyCode.Escape)) {
+		if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown (KeyCode.Escape)) {
 			Debug.Log("hiiiii");
 			
 			Application.LoadLevel(3);

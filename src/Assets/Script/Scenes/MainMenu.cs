@@ -15,7 +15,7 @@ public class MainMenu : MonoBehaviour {
 			StartCoroutine (ShowRateUsDialog ());
 		}
 
-		if (PlayerPrefs.GetInt("lastscene",0) >= 6) {
+		if (PlayerPrefs.GetInt("lastscene",0) > 6) {
 			GameObject.Find("surprize").SetActive(false);
 
 		}
@@ -34,7 +34,7 @@ public class MainMenu : MonoBehaviour {
 	}
 
 	void Update () {
-		if (Application.platform == RuntimePlatform.Android && Input.GetKey (KeyCode.Escape)) {
+		if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown (KeyCode.Escape)) {
 						Debug.Log ("hiiiii");
 			AdsHandler.Instance.loadAndroidNative();
 						AdsHandler.Instance.obj.Call ("showAlert", new object[]{"exitGame","MainMenu","Are you sure you want to exit ?"}); 
@@ -122,7 +122,7 @@ public class MainMenu : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("lastscene", 0) < 3) {
 			
 			if (PlayerPrefs.GetInt("lastscene",0) == 2) {
-				GameObject.Find("sd").SetActive(false);
+				sd.SetActive(false);
 			}
 			
 			fbtxt2.SetActive(false);
@@ -132,11 +132,11 @@ public class MainMenu : MonoBehaviour {
 			StartCoroutine (onInjection ());
 			
 		} else if (PlayerPrefs.GetInt ("lastscene", 0) == 3 || PlayerPrefs.GetInt ("lastscene", 0) < 6) {
-			GameObject.Find ("sd").SetActive (true);
+			sd.SetActive (true);
 			fbtxt1.SetActive(false);
 			
 			if (PlayerPrefs.GetInt("lastscene",0) == 5) {
-				GameObject.Find("sd").SetActive(false);
+				sd.SetActive(false);
 			}
 			GameObject.Find ("Count").GetComponent<tk2dTextMesh> ().text = "" + (6 - PlayerPrefs.GetInt ("lastscene", 0));
 			StartCoroutine (onInjection ());
