@@ -35,9 +35,8 @@ namespace UnityEngine
 
 		public static Object FindObjectOfType(Type type)
 		{
-			foreach (GameObject o in PlayerLoop.objects)
-				foreach (Component c in o.components)
-					if (type.IsInstanceOfType(c) && c.alive && o.activeInHierarchy) return c;
+			foreach (MonoBehaviour b in PlayerLoop.Live())
+				if (type.IsInstanceOfType(b)) return b;
 			return null;
 		}
 

@@ -56,7 +56,7 @@ namespace UnityEngine
 			build(level);
 		}
 
-		static List<MonoBehaviour> Live()
+		internal static List<MonoBehaviour> Live()
 		{
 			List<MonoBehaviour> live = new List<MonoBehaviour>();
 			foreach (GameObject o in objects.ToArray())
