@@ -1,6 +1,4 @@
-// The level table: for each level of Unity's build order, what its scene holds that the scripts read.
-// Scenes are not rebuilt: objects that are not named here come from GameObject.Find.
-// "tag 1" objects carry the tag "1" that the scripts parse; rest positions are the ones the scripts move objects back to.
+// The level table: what each level's scene holds that the scripts read; other objects come from GameObject.Find.
 using UnityEngine;
 
 static class Levels
@@ -143,7 +141,6 @@ static class Levels
 		}
 	}
 
-	// A dust spot: a child of a toy, where the brush is held.
 	static tk2dSprite Spot(string toy, int child)
 	{
 		Transform spot = Find(toy).transform.GetChild(child);
@@ -151,7 +148,7 @@ static class Levels
 		return spot.GetComponent<tk2dSprite>();
 	}
 
-	// A tool's stains, spr1 to sprN: "{name}1" to "{name}N", one world unit apart in a row.
+	// A tool's stains "{name}1".."{name}N", one unit apart.
 	static void Stains(DragAlphaDECMultiHalf tool, string name, int count, float x, float y)
 	{
 		for (int i = 1; i <= count; i++)

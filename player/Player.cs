@@ -1,6 +1,4 @@
-// The console player: the stand-in for Unity's player, and the program's start. It builds each level from the
-// level table (Levels.cs), runs frames at 30 a second and passes on a player's moves, one a line from standard input:
-//   wait S | send OBJECT METHOD [VALUE] | drag OBJECT X Y [FRAMES] | key KEY [FRAMES] | add OBJECT COMPONENT [FIELD=VALUE ...] | show OBJECT
+// The console player, the stand-in for Unity's player and the program's start: it reads one move a line (see README).
 using System;
 using System.Globalization;
 using System.IO;

@@ -1,5 +1,4 @@
-// Stand-in for the Facebook SDK: sign-in always succeeds, and API prints what would be posted
-// (the query, the fields and the image's size) and answers its callback with no error.
+// Stand-in for the Facebook SDK: sign-in succeeds, and API prints what would be posted.
 using System;
 using UnityEngine;
 

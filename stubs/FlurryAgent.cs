@@ -1,4 +1,4 @@
-// Stand-in for the Flurry analytics plug-in: each event is printed, nothing is sent.
+// Stand-in for the Flurry analytics plug-in: each event is printed.
 using System;
 
 public class FlurryAgent

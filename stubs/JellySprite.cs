@@ -1,4 +1,4 @@
-// Stand-in for the Jelly Sprites add-on: the soft body is not simulated, AddForce prints the force it is given.
+// Stand-in for the Jelly Sprites add-on: AddForce prints the force.
 using System;
 using UnityEngine;
 

@@ -1,6 +1,4 @@
-// Stand-in for the iTween add-on. Each tween is a component that really moves, scales or turns its object
-// over "time" (or distance / "speed"), once, in a loop or ping-pong; a punch or shake ends where it started.
-// At its end it sends "onComplete" to "onCompleteTarget". Hash keys ignore case; every ease is linear.
+// Stand-in for the iTween add-on: tweens really move, scale or turn their object; every ease is linear.
 using System;
 using System.Collections;
 using UnityEngine;

@@ -1,5 +1,4 @@
-// Stand-in for the 2D Toolkit add-on: tk2dSprite, its sprite collection, tk2dSpriteAnimator and tk2dTextMesh.
-// They keep what the scripts set (colour, scale, flips, sprite, text); nothing is drawn.
+// Stand-in for the 2D Toolkit add-on: its parts keep what the scripts set; nothing is drawn.
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -1,6 +1,4 @@
-// Stand-in for Unity's Application, Time, Input, Screen, Camera, Debug and PlayerPrefs.
-// The screen is 800 x 480 and the camera maps 100 pixels to one world unit, centred on the screen.
-// PlayerPrefs is kept in a file in persistentDataPath, written on every Set.
+// Stand-in for Unity's Application, Time, Input, Screen (800 x 480), Camera, Debug and PlayerPrefs (kept in a file).
 using System;
 using System.Collections.Generic;
 using System.IO;

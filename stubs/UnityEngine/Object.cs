@@ -1,5 +1,4 @@
-// Stand-in for Unity's object model: Object, GameObject, Component, Transform and MonoBehaviour.
-// A destroyed object or component (or a component of a destroyed object) equals null, as in Unity.
+// Stand-in for Unity's object model; a destroyed object equals null, as in Unity.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -42,13 +41,8 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			GameObject from = (GameObject)original;
-			GameObject copy = new GameObject(from.name + "(Clone)");
-			copy.tag = from.tag;
+			GameObject copy = new GameObject(original.name + "(Clone)");
 			copy.transform.position = position;
-			copy.transform.localScale = from.transform.localScale;
-			foreach (Component c in from.components)
-				if (!(c is Transform)) copy.Attach(c.Copy());
 			return copy;
 		}
 	}
@@ -144,8 +138,6 @@ namespace UnityEngine
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-
-		internal Component Copy() { return (Component)MemberwiseClone(); }
 
 		internal override void Kill()
 		{

@@ -1,8 +1,5 @@
-// Stand-in for the engine's parts that the scripts touch: sound, particles, renderers, colliders, textures,
-// web forms and the Android bridge. Nothing is drawn or heard: each part keeps the state the scripts set.
+// Stand-in for the engine's parts that the scripts touch; nothing is drawn or heard.
 using System;
-using System.IO;
-using System.IO.Compression;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -43,46 +40,7 @@ namespace UnityEngine
 		public void ReadPixels(Rect source, int destX, int destY) { }
 		public void Apply() { }
 
-		public byte[] EncodeToPNG()
-		{
-			MemoryStream rows = new MemoryStream();
-			using (ZLibStream zip = new ZLibStream(rows, CompressionLevel.Optimal, true))
-				for (int y = 0; y < height; y++) zip.Write(new byte[1 + width * 3]);
-			MemoryStream png = new MemoryStream();
-			png.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 });
-			Chunk(png, "IHDR", Concat(BigEndian(width), BigEndian(height), new byte[] { 8, 2, 0, 0, 0 }));
-			Chunk(png, "IDAT", rows.ToArray());
-			Chunk(png, "IEND", new byte[0]);
-			return png.ToArray();
-		}
-
-		static void Chunk(Stream png, string type, byte[] data)
-		{
-			byte[] typed = Concat(System.Text.Encoding.ASCII.GetBytes(type), data);
-			png.Write(BigEndian(data.Length));
-			png.Write(typed);
-			png.Write(BigEndian((int)Crc(typed)));
-		}
-
-		static uint Crc(byte[] data)
-		{
-			uint crc = 0xFFFFFFFF;
-			foreach (byte b in data)
-			{
-				crc ^= b;
-				for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? 0xEDB88320 ^ (crc >> 1) : crc >> 1;
-			}
-			return ~crc;
-		}
-
-		static byte[] BigEndian(int value) { return new byte[] { (byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value }; }
-
-		static byte[] Concat(params byte[][] parts)
-		{
-			List<byte> all = new List<byte>();
-			foreach (byte[] part in parts) all.AddRange(part);
-			return all.ToArray();
-		}
+		public byte[] EncodeToPNG() { return BigGustave.PngBuilder.Create(width, height, false).Save(); }
 	}
 
 	public class WWW

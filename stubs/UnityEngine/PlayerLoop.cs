@@ -1,5 +1,4 @@
-// Stand-in for the engine's player loop: frames at 30 a second, Start and Update, coroutines,
-// messages found by name, and level loading through the player's level table.
+// Stand-in for the engine's player loop: frames, Start and Update, coroutines, messages and level loading.
 using System;
 using System.Collections;
 using System.Collections.Generic;
