@@ -10,9 +10,12 @@ public class DryingTests : Game
 	}
 
 	[Fact]
-	public void ToysHangDryAndGoToTheBasket()
+	public void ToysHangDryAndGoToTheBasketButAToyOnAnotherSlotGoesBack()
 	{
 		Player.Start(4);
+		Play("drag btoyy1 -0.5 1.5");
+		Assert.Equal(Vector3.zero, At("btoyy1"));
+		Assert.Equal("1", Find("btoyy1").tag);
 		ToSlots("btoyy", 1, 4, 5, 6);
 		Play("wait 0.1");
 		Assert.False(Find("btoyy1").activeSelf);
@@ -21,15 +24,6 @@ public class DryingTests : Game
 		Assert.Equal(1f, Find("waterEffect6").GetComponent<tk2dSprite>().color.a);
 		IntoBasket(1, 4, 5, 6);
 		Assert.Equal(5, Application.loadedLevel);
-	}
-
-	[Fact]
-	public void AToyOnAnotherSlotGoesBack()
-	{
-		Player.Start(4);
-		Play("drag btoyy1 -0.5 1.5");
-		Assert.Equal(Vector3.zero, At("btoyy1"));
-		Assert.Equal("1", Find("btoyy1").tag);
 	}
 
 	[Fact]

@@ -36,14 +36,17 @@ public class FinalTests : Game
 		Assert.Equal(horseLocked, PlayerPrefsX.GetBool("unlockHORSE", true));
 	}
 
-	[Fact]
-	public void ShareDialogBlocksHomeAndReplayUntilItsCross()
+	[Theory]
+	[InlineData(2, "1")]
+	[InlineData(4, "2")]
+	public void ShareDialogBlocksHomeAndReplayUntilItsCrossAndAfterThreeSharesCountsToTheRhino(int shares, string left)
 	{
+		PlayerPrefsX.SetBool("unlocklion", false);
 		Play("add bgSound BgSoundController");
 		GameObject music = Find("bgSound");
-		End(0, 2);
+		End(0, shares);
 		Assert.Equal(0f, At("fbdialog").x, 2);
-		Assert.Equal("1", Find("Count").GetComponent<tk2dTextMesh>().text);
+		Assert.Equal(left, Find("Count").GetComponent<tk2dTextMesh>().text);
 		Play("send FinalScene btnEvntHanler 1", "wait 0.1");
 		Assert.Equal(7, Application.loadedLevel);
 		Play("send FinalScene onCross", "wait 0.6");
@@ -51,17 +54,6 @@ public class FinalTests : Game
 		Play("send FinalScene btnEvntHanler 2", "wait 0.1");
 		Assert.Equal(2, Application.loadedLevel);
 		Assert.False(music);
-	}
-
-	[Fact]
-	public void AfterThreeSharesTheDialogCountsToTheRhino()
-	{
-		PlayerPrefsX.SetBool("unlocklion", false);
-		End(0, 4);
-		Assert.Equal(0f, At("fbdialog").x, 2);
-		Assert.Equal("2", Find("Count").GetComponent<tk2dTextMesh>().text);
-		Play("send FinalScene btnEvntHanler 1", "wait 0.1");
-		Assert.Equal(7, Application.loadedLevel);
 	}
 
 	[Fact]

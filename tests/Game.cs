@@ -6,8 +6,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Plays the game as the player does, through its level table: each test starts from a fresh scene
-// and a temp persistentDataPath, and reads what the player prints.
+// Each test plays from a fresh scene and a temp persistentDataPath, and reads what the player prints.
 public abstract class Game : IDisposable
 {
 	readonly TextWriter console = Console.Out;

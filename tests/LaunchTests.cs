@@ -4,7 +4,7 @@ using Xunit;
 public class LaunchTests : Game
 {
 	[Fact]
-	public void SplashCountsTheLaunchSetsFirstRunValuesAndOpensTheMenu()
+	public void SplashCountsTheLaunchSetsFirstRunValuesOnceAndOpensTheMenu()
 	{
 		Player.Start(0);
 		Play("wait 6.1");
@@ -16,21 +16,11 @@ public class LaunchTests : Game
 		Assert.Equal(1, Application.loadedLevel);
 		Assert.Contains("android: ShowHeyzapManually()", Printed);
 
-		Player.Open(data);
-		Player.Start(0);
-		Play("wait 0.1");
-		Assert.Equal(2, PlayerPrefs.GetInt("rating_dialog"));
-	}
-
-	[Fact]
-	public void FirstRunValuesAreSetOnlyOnce()
-	{
-		Player.Start(0);
-		Play("wait 0.1");
 		PlayerPrefsX.SetBool("unlockcat", false);
 		Player.Open(data);
 		Player.Start(0);
 		Play("wait 0.1");
+		Assert.Equal(2, PlayerPrefs.GetInt("rating_dialog"));
 		Assert.False(PlayerPrefsX.GetBool("unlockcat", true));
 	}
 }

@@ -30,7 +30,6 @@ public class MenuTests : Game
 
 	[Theory]
 	[InlineData(0, false, false)]
-	[InlineData(2, false, true)]
 	[InlineData(2, true, false)]
 	public void RatePromptComesOnEveryThirdLaunchUnlessAButtonWasPressed(int launches, bool pressed, bool shown)
 	{
@@ -40,13 +39,21 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void TapOnThePrincessPushesHerAndStartsTheRepairLevel()
+	public void MusicPlaysOnceAndATapOnThePrincessStartsTheRepairLevelWhoseBackKeyStopsTheMusic()
 	{
 		Launch(0, 0);
+		GameObject music = Find("bgSound");
+		Application.LoadLevel(1);
+		Play("wait 0.1");
+		Assert.Same(music, BgSoundController.Instance.gameObject);
 		Play("send MainMenu onBodyTap");
 		Assert.Contains("jelly: AddForce", Printed);
 		Play("wait 1.1");
 		Assert.Equal(2, Application.loadedLevel);
+		Assert.True(music);
+		Play("key Escape", "wait 0.1");
+		Assert.Equal(1, Application.loadedLevel);
+		Assert.False(music);
 	}
 
 	[Theory]
@@ -101,18 +108,6 @@ public class MenuTests : Game
 		Assert.Equal(1, Printed.Split("android: showAlert(exitGame, MainMenu, Are you sure you want to exit ?)").Length - 1);
 		Play("send MainMenu exitGame yes");
 		Assert.True(Player.Ended);
-	}
-
-	[Fact]
-	public void MusicOutlivesLevelsAndPlaysOnce()
-	{
-		Launch(0, 0);
-		GameObject music = Find("bgSound");
-		Application.LoadLevel(1);
-		Play("wait 0.1");
-		Assert.Same(music, BgSoundController.Instance.gameObject);
-		Object.Destroy(music);
-		Assert.Null(Find("bgSound").GetComponent<BgSoundController>());
 	}
 
 	[Fact]

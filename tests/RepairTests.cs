@@ -45,14 +45,12 @@ public class RepairTests : Game
 	}
 
 	[Fact]
-	public void BackKeyReturnsToTheMenuAndStopsTheMusic()
+	public void SpotsEightAndNineFadeUnderTheBrushTip()
 	{
-		Player.Start(1);
-		Play("send MainMenu onBodyTap", "wait 1.1");
-		GameObject music = Find("bgSound");
-		Play("key Escape", "wait 0.1");
-		Assert.Equal(1, Application.loadedLevel);
-		Assert.False(music);
+		Player.Start(2);
+		Play("add brush DragAlphaDECMultiHalf rectSpr=tip spr8=dust8 spr9=dust9 decreasingVal=0.1", "drag brush 3 3 5");
+		Assert.Equal(0.5f, Find("dust8").GetComponent<tk2dSprite>().color.a, 2);
+		Assert.Equal(0.5f, Find("dust9").GetComponent<tk2dSprite>().color.a, 2);
 	}
 
 	[Fact]
