@@ -77,9 +77,9 @@ public class Utils {
 	}
 	public static void changeSpriteColor(tk2dSprite sprite, float rValue, float gValue, float bValue)
 	{
-		float r = (float)rValue/255;
-		float g = (float)gValue/255;
-		float b = (float)bValue/255;
+		float r = rValue/255;
+		float g = gValue/255;
+		float b = bValue/255;
 		sprite.color = new Color(r, g, b);
 	}
 	public static void unlockAll()

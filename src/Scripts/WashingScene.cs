@@ -56,20 +56,20 @@ public class WashingScene : MonoBehaviour {
 			GameObject bgm=GameObject.Find("btoy"+(i+1));
 			if(PlayerPrefsX.GetBool("unlockcat",true) && i==1){
 				bgm.SetActive(false);
-				Destroy(((Component)bgm.transform.GetChild(0)).transform.gameObject);
-				Destroy(((Component)bgm.transform.GetChild(1)).transform.gameObject);
+				Destroy(bgm.transform.GetChild(0).gameObject);
+				Destroy(bgm.transform.GetChild(1).gameObject);
 			}
 			else if(PlayerPrefsX.GetBool("unlockHORSE",true) && i==2){
 				bgm.SetActive(false);
-				Destroy(((Component)bgm.transform.GetChild(0)).transform.gameObject);
+				Destroy(bgm.transform.GetChild(0).gameObject);
 			}
 			else if(PlayerPrefsX.GetBool("unlocklion",true) && i==6){
 				bgm.SetActive(false);
-				Destroy(((Component)bgm.transform.GetChild(0)).transform.gameObject);
+				Destroy(bgm.transform.GetChild(0).gameObject);
 			}
 			else if(PlayerPrefsX.GetBool("unlockrhino",true) && i==7){
 				bgm.SetActive(false);
-				Destroy(((Component)bgm.transform.GetChild(0)).transform.gameObject);
+				Destroy(bgm.transform.GetChild(0).gameObject);
 			}
 			bgm.AddComponent<DragToy>();
 			btoy.Add(bgm);
@@ -212,20 +212,20 @@ public class WashingScene : MonoBehaviour {
 	//postTOyAdjustment//
 	private IEnumerator postToyAdjustment(GameObject obj, int i){
 		if(PlayerPrefsX.GetBool("unlockcat",true) && i==1){
-			((Component)obj.transform.GetChild(0)).GetComponent<tk2dSprite>().color=new Color(1f,1f,1f, 0f);
-			((Component)obj.transform.GetChild(1)).GetComponent<tk2dSprite>().color=new Color(1f,1f,1f, 0f);
+			obj.transform.GetChild(0).GetComponent<tk2dSprite>().color=new Color(1f,1f,1f, 0f);
+			obj.transform.GetChild(1).GetComponent<tk2dSprite>().color=new Color(1f,1f,1f, 0f);
 		}
 		else if(PlayerPrefsX.GetBool("unlockHORSE",true) && i==2){
-			((Component)obj.transform.GetChild(0)).GetComponent<tk2dSprite>().color=new Color(1f,1f,1f, 0f);
+			obj.transform.GetChild(0).GetComponent<tk2dSprite>().color=new Color(1f,1f,1f, 0f);
 		}
 		else if(PlayerPrefsX.GetBool("unlocklion",true) && i==6){
-			((Component)obj.transform.GetChild(0)).GetComponent<tk2dSprite>().color=new Color(1f,1f,1f, 0f);
+			obj.transform.GetChild(0).GetComponent<tk2dSprite>().color=new Color(1f,1f,1f, 0f);
 		}
 		else if(PlayerPrefsX.GetBool("unlockrhino",true) && i==7){
-			((Component)obj.transform.GetChild(0)).GetComponent<tk2dSprite>().color=new Color(1f,1f,1f, 0f);
+			obj.transform.GetChild(0).GetComponent<tk2dSprite>().color=new Color(1f,1f,1f, 0f);
 		}
 		else{
-			((Component)obj.transform.GetChild(0)).GetComponent<tk2dSprite>().color=new Color(1f,1f,1f, 0f);
+			obj.transform.GetChild(0).GetComponent<tk2dSprite>().color=new Color(1f,1f,1f, 0f);
 		}
 		obj.SetActive(false);
 		obj.transform.position=DragToy.setPosOnUP;

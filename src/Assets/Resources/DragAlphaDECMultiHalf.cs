@@ -242,7 +242,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                     {
                                         redspots.Play();
                                     }
-                                    spr1.tag = (1).ToString();
+                                    spr1.tag = "1";
                                     alphaVar1 = totalDecrease;
                                     if (targetObject && actionName != string.Empty)
                                     {
@@ -258,7 +258,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                 }
                                 else
                                 {
-                                    spr1.tag = (2).ToString();
+                                    spr1.tag = "2";
                                     alphaVar1 = alphaVar1 + decreasingVal;
                                     if (sound != null && !sound.isPlaying)
                                     {
@@ -323,7 +323,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
         {
             if (int.Parse(spr1.tag) == 2 && isStartParticle)
             {
-                spr1.tag = (1).ToString();
+                spr1.tag = "1";
                 isStartParticle = false;
                 starsOnAlphaDecrease.Stop();
             }
@@ -359,7 +359,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
 
                                     }
                                     isStartParticle = false;
-                                    spr2.tag = (1).ToString();
+                                    spr2.tag = "1";
                                     if (starsOnAlphaDecrease != null)
                                     {
                                         starsOnAlphaDecrease.Stop();
@@ -383,7 +383,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                 }
                                 else
                                 {
-                                    spr2.tag = (2).ToString();
+                                    spr2.tag = "2";
                                     alphaVar2 = alphaVar2 + decreasingVal;
                                     if (sound != null && !sound.isPlaying)
                                     {
@@ -444,7 +444,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
         {
             if (int.Parse(spr2.tag) == 2 && isStartParticle)
             {
-                spr2.tag = (1).ToString();
+                spr2.tag = "1";
                 isStartParticle = false;
                 starsOnAlphaDecrease.Stop();
             }
@@ -483,7 +483,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
 
                                     }
                                     isStartParticle = false;
-                                    spr3.tag = (1).ToString();
+                                    spr3.tag = "1";
                                     if (starsOnAlphaDecrease != null)
                                     {
                                         starsOnAlphaDecrease.Stop();
@@ -508,7 +508,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                 }
                                 else
                                 {
-                                    spr3.tag = (2).ToString();
+                                    spr3.tag = "2";
                                     alphaVar3 = alphaVar3 + decreasingVal;
                                     if (sound != null && !sound.isPlaying)
                                     {
@@ -568,7 +568,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
         {
             if (int.Parse(spr3.tag) == 2 && isStartParticle)
             {
-                spr3.tag = (1).ToString();
+                spr3.tag = "1";
                 isStartParticle = false;
                 starsOnAlphaDecrease.Stop();
             }
@@ -600,7 +600,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                         stars.Play();
                                     }
                                     isStartParticle = false;
-                                    spr4.tag = (1).ToString();
+                                    spr4.tag = "1";
                                     if (stars2 != null)
                                     {
                                         stars2.Play();
@@ -629,7 +629,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                 }
                                 else
                                 {
-                                    spr4.tag = (2).ToString();
+                                    spr4.tag = "2";
                                     alphaVar4 = alphaVar4 + decreasingVal;
                                     if (sound != null && !sound.isPlaying)
                                     {
@@ -689,7 +689,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
         {
             if (int.Parse(spr4.tag) == 2 && isStartParticle)
             {
-                spr4.tag = (1).ToString();
+                spr4.tag = "1";
                 isStartParticle = false;
                 starsOnAlphaDecrease.Stop();
             }
@@ -724,7 +724,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                         stars.Play();
                                     }
                                     isStartParticle = false;
-                                    spr5.tag = (1).ToString();
+                                    spr5.tag = "1";
                                     if (stars2 != null)
                                     {
                                         stars2.Play();
@@ -749,7 +749,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                 }
                                 else
                                 {
-                                    spr5.tag = (2).ToString();
+                                    spr5.tag = "2";
                                     alphaVar5 = alphaVar5 + decreasingVal;
                                     if (sound != null && !sound.isPlaying)
                                     {
@@ -793,7 +793,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
         {
             if (int.Parse(spr5.tag) == 2 && isStartParticle)
             {
-                spr5.tag = (1).ToString();
+                spr5.tag = "1";
                 isStartParticle = false;
                 starsOnAlphaDecrease.Stop();
             }
@@ -828,7 +828,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                         stars.Play();
                                     }
                                     isStartParticle = false;
-                                    spr6.tag = (1).ToString();
+                                    spr6.tag = "1";
                                     if (stars2 != null)
                                     {
                                         stars2.Play();
@@ -853,7 +853,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                 }
                                 else
                                 {
-                                    spr6.tag = (2).ToString();
+                                    spr6.tag = "2";
                                     alphaVar6 = alphaVar6 + decreasingVal;
                                     if (sound != null && !sound.isPlaying)
                                     {
@@ -895,7 +895,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
         {
             if (int.Parse(spr6.tag) == 2 && isStartParticle)
             {
-                spr6.tag = (1).ToString();
+                spr6.tag = "1";
                 isStartParticle = false;
                 starsOnAlphaDecrease.Stop();
             }
@@ -929,7 +929,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                         stars.Play();
                                     }
                                     isStartParticle = false;
-                                    spr7.tag = (1).ToString();
+                                    spr7.tag = "1";
                                     if (stars2 != null)
                                     {
                                         stars2.Play();
@@ -954,7 +954,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                 }
                                 else
                                 {
-                                    spr7.tag = (2).ToString();
+                                    spr7.tag = "2";
                                     alphaVar7 = alphaVar7 + decreasingVal;
                                     if (sound != null && !sound.isPlaying)
                                     {
@@ -993,7 +993,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
         {
             if (int.Parse(spr7.tag) == 2 && isStartParticle)
             {
-                spr7.tag = (1).ToString();
+                spr7.tag = "1";
                 isStartParticle = false;
                 starsOnAlphaDecrease.Stop();
             }
@@ -1027,7 +1027,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                         stars.Play();
                                     }
                                     isStartParticle = false;
-                                    spr8.tag = (1).ToString();
+                                    spr8.tag = "1";
                                     if (stars2 != null)
                                     {
                                         stars2.Play();
@@ -1052,7 +1052,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                 }
                                 else
                                 {
-                                    spr8.tag = (2).ToString();
+                                    spr8.tag = "2";
                                     alphaVar8 = alphaVar8 + decreasingVal;
                                     if (sound != null && !sound.isPlaying)
                                     {
@@ -1092,7 +1092,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
         {
             if (int.Parse(spr8.tag) == 2 && isStartParticle)
             {
-                spr8.tag = (1).ToString();
+                spr8.tag = "1";
                 isStartParticle = false;
                 starsOnAlphaDecrease.Stop();
             }
@@ -1126,7 +1126,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                         stars.Play();
                                     }
                                     isStartParticle = false;
-                                    spr9.tag = (1).ToString();
+                                    spr9.tag = "1";
                                     if (starsOnAlphaDecrease != null)
                                     {
                                         starsOnAlphaDecrease.Stop();
@@ -1151,7 +1151,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                 }
                                 else
                                 {
-                                    spr9.tag = (2).ToString();
+                                    spr9.tag = "2";
                                     alphaVar9 = alphaVar9 + decreasingVal;
                                     if (sound != null && !sound.isPlaying)
                                     {
@@ -1194,7 +1194,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
         {
             if (int.Parse(spr9.tag) == 2 && isStartParticle)
             {
-                spr9.tag = (1).ToString();
+                spr9.tag = "1";
                 isStartParticle = false;
                 starsOnAlphaDecrease.Stop();
             }

@@ -15,7 +15,7 @@ public class Rating : MonoBehaviour {
 		{
 
 				GameManager.Instance.onceLaterPressed = true;
-				iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(-6, gameObject.transform.position.y, 0), "easeType", iTween.EaseType.easeOutQuad, "time", .5f, "oncompletetarget", transform.gameObject));
+				iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(-6, gameObject.transform.position.y, 0), "easeType", iTween.EaseType.easeOutQuad, "time", .5f, "oncompletetarget", gameObject));
 				string email = "feedback@studio.example";
 				string subject = MyEscapeURL("Feeback");
 				string body = MyEscapeURL("");
@@ -30,7 +30,7 @@ public class Rating : MonoBehaviour {
 		public void rateUs ()
 		{
 				GameManager.Instance.onceLaterPressed = true;
-				iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(-6, gameObject.transform.position.y, 0), "easeType", iTween.EaseType.easeOutQuad, "time", .5f, "oncompletetarget", transform.gameObject));
+				iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(-6, gameObject.transform.position.y, 0), "easeType", iTween.EaseType.easeOutQuad, "time", .5f, "oncompletetarget", gameObject));
 				PlayerPrefs.SetString("RatingDate",System.DateTime.Now.ToString());
 				Application.OpenURL ("https://play.google.com/store/apps/details?id=com.plum.princess.toy.wash");
 		}

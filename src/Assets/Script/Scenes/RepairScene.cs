@@ -412,26 +412,26 @@ public class RepairScene : MonoBehaviour {
 			if(PlayerPrefsX.GetBool ("unlockcat", true) && i == 1){
 				gm.SetActive(false);
 				gm2.SetActive(false);
-				Destroy(gm2.transform.GetChild(0).transform.gameObject);
-				Destroy(gm2.transform.GetChild(1).transform.gameObject);
+				Destroy(gm2.transform.GetChild(0).gameObject);
+				Destroy(gm2.transform.GetChild(1).gameObject);
 			}
 			
 			if(PlayerPrefsX.GetBool ("unlockHORSE", true) && i == 2){
 				gm.SetActive(false);
 				gm2.SetActive(false);
-				Destroy(gm2.transform.GetChild(0).transform.gameObject);
+				Destroy(gm2.transform.GetChild(0).gameObject);
 			}
 			
 			if(PlayerPrefsX.GetBool ("unlocklion", true) && i == 6){
 				gm.SetActive(false);
 				gm2.SetActive(false);
-				Destroy(gm2.transform.GetChild(0).transform.gameObject);
+				Destroy(gm2.transform.GetChild(0).gameObject);
 			}
 			
 			if(PlayerPrefsX.GetBool ("unlockrhino", true) && i == 7){
 				gm.SetActive(false);
 				gm2.SetActive(false);
-				Destroy(gm2.transform.GetChild(0).transform.gameObject);
+				Destroy(gm2.transform.GetChild(0).gameObject);
 			}
 			btoy.Add(gm);
 			dtoy.Add(gm2);
