@@ -199,8 +199,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
 	void OnMouseDrag()
     {
         {
-            float curScreenX = Input.mousePosition.x;
-            Vector3 curScreenPoint = new Vector3(curScreenX, Input.mousePosition.y, screenPoint.z);
+            Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
             Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
 			transform.position = curPosition;
         }

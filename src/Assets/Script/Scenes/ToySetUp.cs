@@ -35,7 +35,6 @@ public class ToySetUp : MonoBehaviour {
 	
 		for(int i=0;i<8;i++){
 		GameObject gm = (GameObject)btoy[i];
-		GameObject gm2 = (GameObject)placedtoy[i];
 		if (gm.transform.position.x > GameObject.Find("point" + (i+1)).transform.position.x) {
 				if (gm.transform.position.y > GameObject.Find("point" + (i+1)).transform.position.y) {
 						if (gm.transform.position.x < GameObject.Find("point1" + (i+1)).transform.position.x) {
