@@ -74,10 +74,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
 	void OnMouseDown()
     {
         GameManager.Instance.isTouchDown = true;
-        #region Portion control
 
         {
-            // top  half
             gameObject.transform.renderer.sortingOrder = 20;
 
             if (stars != null)
@@ -97,7 +95,6 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
         }
 
 
-        #endregion
         offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
         Screen.showCursor = false;
         setPosOnUP = gameObject.transform.position;
