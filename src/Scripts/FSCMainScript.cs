@@ -146,9 +146,9 @@ public class FSCMainScript : MonoBehaviour
 			{
 				Debug.Log("Success Response:\n"+ result.Text);
 				AdsHandler.Instance.obj.Call("showToast","Photo posted successfully !");
-				int var = PlayerPrefs.GetInt("facebook_dialog",0);
-				var++ ;
-				PlayerPrefs.SetInt("facebook_dialog",var);
+				int shareCount = PlayerPrefs.GetInt("facebook_dialog",0);
+				shareCount++ ;
+				PlayerPrefs.SetInt("facebook_dialog",shareCount);
 				if(  PlayerPrefs.GetInt("facebook_dialog",0) == 3)
 				{
 					GameManager.Instance.isDialogVisible=true;

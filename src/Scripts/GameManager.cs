@@ -31,7 +31,7 @@ public class GameManager
 	
 	public int i_SceneNo =1;
 		
-	public int falvorSelected =1;
+	public int flavorSelected =1;
 	public int moldSelected = 1;
 	public int stickSelected = 1;
 	public bool isAdsOnScreen1;
@@ -42,7 +42,7 @@ public class GameManager
 	public bool isDialogVisible;
 	
 	
-	public int selectedTopping,selectedFun,selectedCandies,selectedAddon,selectedWallpapper;
+	public int selectedTopping,selectedFun,selectedCandies,selectedAddon,selectedWallpaper;
 	public bool handBrushDone;
 	public bool b_IsDialogClicked;
 	

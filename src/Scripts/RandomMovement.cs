@@ -11,7 +11,7 @@ public class RandomMovement : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		iTween.MoveTo(this.gameObject,iTween.Hash("x", GetRandomNumber(minWidth,maxWidth),"y", GetRandomNumber(minHeight,maxHeight), "time", 5f,"onComplete","changePositon","onCompleteTarget",this.gameObject,"easeType",iTween.EaseType.linear));
+		iTween.MoveTo(this.gameObject,iTween.Hash("x", GetRandomNumber(minWidth,maxWidth),"y", GetRandomNumber(minHeight,maxHeight), "time", 5f,"onComplete","changePosition","onCompleteTarget",this.gameObject,"easeType",iTween.EaseType.linear));
 	}
 	
 	// Update is called once per frame
@@ -19,9 +19,9 @@ public class RandomMovement : MonoBehaviour {
 		
 	}
 	
-	 void changePositon() 
+	 void changePosition() 
 	{
-		 iTween.MoveTo(this.gameObject,iTween.Hash("x", GetRandomNumber(minWidth,maxWidth),"y", GetRandomNumber(minHeight,maxHeight), "time", 5f,"onComplete","changePositon","onCompleteTarget",this.gameObject,"easeType",iTween.EaseType.linear));
+		 iTween.MoveTo(this.gameObject,iTween.Hash("x", GetRandomNumber(minWidth,maxWidth),"y", GetRandomNumber(minHeight,maxHeight), "time", 5f,"onComplete","changePosition","onCompleteTarget",this.gameObject,"easeType",iTween.EaseType.linear));
 	}
 	
 	public  float GetRandomNumber(float minimum, float maximum)

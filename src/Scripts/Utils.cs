@@ -87,7 +87,7 @@ public class Utils {
 		unlockFlavors();
 		unlockMold();
 		unlockSticks();
-		unlockTopings();
+		unlockToppings();
 		unlockCandies();
 		unlockFun();
 	}
@@ -106,7 +106,7 @@ public class Utils {
 		 PlayerPrefsX.SetBool("pfc_unlock_sticks",false);
 		
 	}
-	public static void unlockTopings()
+	public static void unlockToppings()
 	{
 		PlayerPrefsX.SetBool("CHECK_TOPPINGS_10_LOCKED",false);
 		PlayerPrefsX.SetBool("CHECK_TOPPINGS_11_LOCKED",false);

@@ -8,7 +8,7 @@ public class WashingScene : MonoBehaviour {
 	private int machineCounter;
 	private int basketCounter;
 	private int dustCounter;
-	private bool isSirfBoxReady;
+	private bool isSurfBoxReady;
 	private bool isWashingDone;
 	private int numberOfObjectsLive=4;
 	private int noOfdust=4;
@@ -97,7 +97,7 @@ public class WashingScene : MonoBehaviour {
 			}
 		}
 		//Checking position of the surfbox//
-		if(GameObject.Find("surfBox").transform.position.x> -0.6636077f && GameObject.Find("surfBox").transform.position.y> 0.03608125f && GameObject.Find("surfBoxOpen").transform.position.x< 0.8948129f && GameObject.Find("surfBox").transform.position.y< 1.429006f && int.Parse(GameObject.Find("surfBox").tag)==1 && isSirfBoxReady){
+		if(GameObject.Find("surfBox").transform.position.x> -0.6636077f && GameObject.Find("surfBox").transform.position.y> 0.03608125f && GameObject.Find("surfBoxOpen").transform.position.x< 0.8948129f && GameObject.Find("surfBox").transform.position.y< 1.429006f && int.Parse(GameObject.Find("surfBox").tag)==1 && isSurfBoxReady){
 			Destroy(GameObject.Find("surfBox").GetComponent<Drag>());
 			GameObject.Find("surfBox").tag="2";
 			StartCoroutine(postSurfBoxAdjustment(GameObject.Find("surfBox")));
@@ -243,7 +243,7 @@ public class WashingScene : MonoBehaviour {
 			GameObject.Find("surfBoxOpen").GetComponent<tk2dSprite>().color=new Color(1f,1f,1f, 1f);
 			GameObject.Find("surfBox").AddComponent<Drag>();	
 			GameObject.Find("surfBox").AddComponent<punchScaleEffect>();
-			isSirfBoxReady=true;
+			isSurfBoxReady=true;
 		}
 		yield return new WaitForSeconds(0f);
 	}

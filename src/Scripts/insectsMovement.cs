@@ -11,7 +11,7 @@ public class insectsMovement : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		iTween.MoveTo(this.gameObject,iTween.Hash("x", GetRandomNumber(minWidth,maxWidth),"y", GetRandomNumber(minHeight,maxHeight), "time", 5f,"onComplete","changePositon","onCompleteTarget",this.gameObject,"easeType",iTween.EaseType.linear));
+		iTween.MoveTo(this.gameObject,iTween.Hash("x", GetRandomNumber(minWidth,maxWidth),"y", GetRandomNumber(minHeight,maxHeight), "time", 5f,"onComplete","changePosition","onCompleteTarget",this.gameObject,"easeType",iTween.EaseType.linear));
 	}
 	
 	// Update is called once per frame
@@ -19,10 +19,10 @@ public class insectsMovement : MonoBehaviour {
 		
 	}
 	
-	 void changePositon() 
+	 void changePosition() 
 	{
 		this.gameObject.transform.Rotate(new Vector3(0,0,90));
-		 iTween.MoveTo(this.gameObject,iTween.Hash("x", GetRandomNumber(minWidth,maxWidth),"y", GetRandomNumber(minHeight,maxHeight), "time", 5f,"onComplete","changePositon","onCompleteTarget",this.gameObject,"easeType",iTween.EaseType.linear));
+		 iTween.MoveTo(this.gameObject,iTween.Hash("x", GetRandomNumber(minWidth,maxWidth),"y", GetRandomNumber(minHeight,maxHeight), "time", 5f,"onComplete","changePosition","onCompleteTarget",this.gameObject,"easeType",iTween.EaseType.linear));
 	}
 	
 	public  float GetRandomNumber(float minimum, float maximum)

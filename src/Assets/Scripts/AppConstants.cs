@@ -17,14 +17,14 @@ public class AppConstants : MonoBehaviour {
 	public const string DIALOG_ITEM_TOPPINGS = "toppings";
 	public const string DIALOG_ITEM_FUN = "fun";
 	public const string DIALOG_ITEM_ADDONS = "addons";
-	public const string DIALOG_ITEM_WALPAPPERS = "wallpaper";
+	public const string DIALOG_ITEM_WALLPAPERS = "wallpaper";
 	public const string DIALOG_ITEM_CLOTH = "clothes";
 	public const string DIALOG_ITEM_MASK = "mask";
 	
 	public const string RATING_DIALOG = "rating_dialog";
 	public const string FINAL_SCENEDIALOG = "final_SceneDialog";
 	public const string FB_FIRST_CHARACTER = "fb_first_character";
-	public const string FB_SECONED_CHARACTER = "fb_seconed_character";
+	public const string FB_SECOND_CHARACTER = "fb_seconed_character";
 	
 	public const string KEY = "YOUR_GOOGLE_PLAY_LICENSE_KEY";
 	
@@ -54,7 +54,7 @@ public class AppConstants : MonoBehaviour {
 	public const string FLURRY_FACEBOOK = "facebook";
 	public const string FLURRY_FACEBOOK_PAGE_LIKE = "Zalvozo Page Like";
 	public const string FLURRY_HOME = "home";
-	public const string FLURRY_PALLETE = "pallete";
+	public const string FLURRY_PALETTE = "pallete";
 	public const string FLURRY_RESET = "Reset";
 	public const string FACEBOOK_DIALOG = "facebook_dialog";
 	public const string TOY_UNLOCK = "toy_unlock";

@@ -9,26 +9,26 @@ public class FinalScene : MonoBehaviour {
 
 		for (int i = 0; i < 8; i++) {
 
-			GameObject curnt  = GameObject.Find("toy"+(i+1));
+			GameObject current  = GameObject.Find("toy"+(i+1));
 
 			if(!PlayerPrefsX.GetBool("unlockcat", true) && i == 1)
 			{
 				
-				curnt.SetActive(false);
+				current.SetActive(false);
 				
 			}
 			
 			if(!PlayerPrefsX.GetBool("unlockHORSE", true) && i == 2)
 			{
 				
-				curnt.SetActive(false);
+				current.SetActive(false);
 				
 			}
 			
 			if(!PlayerPrefsX.GetBool("unlocklion", true) && i == 7)
 			{
 				
-				curnt.SetActive(false);
+				current.SetActive(false);
 				GameObject.Find("door2").SetActive(false);
 				
 			}
@@ -36,7 +36,7 @@ public class FinalScene : MonoBehaviour {
 			if(!PlayerPrefsX.GetBool("unlockrhino", true) && i == 6)
 			{
 				
-				curnt.SetActive(false);
+				current.SetActive(false);
 				
 			}
 

@@ -41,7 +41,7 @@ public class RepairScene : MonoBehaviour {
 		GameObject.Find ("basketInd").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		GameObject.Find ("stars").particleSystem.renderer.sortingOrder = 200;
 
-		intializeObjects ();
+		initializeObjects ();
 		bunnySew.SetActive (false);
 		teddySew.SetActive (false);
 		rhinoSew.SetActive (false);
@@ -390,7 +390,7 @@ public class RepairScene : MonoBehaviour {
 	}
 
 
-	void intializeObjects(){
+	void initializeObjects(){
 		GameObject.Find ("bunnyStitch1").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		GameObject.Find ("bunnyStitch2").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		GameObject.Find ("bunnyStitch3").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);

@@ -26,7 +26,7 @@ public class ToySetUp : MonoBehaviour {
 			numberOfObjectsLive++;
 		}
 		GameObject.Find ("stars").particleSystem.renderer.sortingOrder = 200;
-		initialized ();
+		initializeObjects ();
 	
 	}
 	
@@ -84,7 +84,7 @@ public class ToySetUp : MonoBehaviour {
 		}
 	}
 
-	void initialized(){
+	void initializeObjects(){
 		 btoy = new  ArrayList();
 		placedtoy = new  ArrayList();
 		for(int i =0; i< 8;i++){
