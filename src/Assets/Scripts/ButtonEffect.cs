@@ -1,9 +1,6 @@
 using UnityEngine;
 
 public class ButtonEffect : MonoBehaviour {
-    public ButtonEffect ()
-    {
-    }
 
 
 		void Start ()

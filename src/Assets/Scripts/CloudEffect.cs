@@ -8,8 +8,6 @@ public class CloudEffect : MonoBehaviour {
 		public float initialx = -1.446528f;
 		public float initialy = -1.844444f;
 		public float time  = 2.5f;
-		public CloudEffect ()
-		{}
 		void Start(){
 				moveLeft();
 

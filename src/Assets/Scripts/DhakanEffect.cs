@@ -8,9 +8,6 @@ public class DhakanEffect : MonoBehaviour {
 	public float time;
 	public GameObject targetObject;
 	public String postActionName;
-	public DhakanEffect ()
-	{
-	}
 	
 	
 		void Start ()
