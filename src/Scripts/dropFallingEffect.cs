@@ -9,8 +9,8 @@ public class dropFallingEffect : MonoBehaviour {
 	public float initialy;
 	public float time;
 	 bool twist =false;
-	float newPOsx;
-	float newPOsy;
+	float newPosx;
+	float newPosy;
 
 	// Use this for initialization
 	void Start () 

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class CloudEffect : MonoBehaviour {
 		bool twist;
-		float newPOsx,newPOsy;
+		float newPosx,newPosy;
 		public float finalx = 3.559897f;
 		public float finaly = 3.336352f;
 		public float initialx = -1.446528f;
