@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 using Facebook;
 using System;
 public class FSCMainScript : MonoBehaviour

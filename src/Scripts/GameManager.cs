@@ -1,5 +1,4 @@
 using UnityEngine;
-using Facebook;       
 
 public class GameManager  
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Facebook;
  
 
 [RequireComponent (typeof(BoxCollider))]

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 
 public class ToySetUp : MonoBehaviour {
 	ArrayList placedtoy;
