@@ -1,12 +1,6 @@
 using UnityEngine;
 
 public class CloudMovement : MonoBehaviour {
-	public  CloudMovement () {
-	
-	
-	}
-    
-    
 	void Start ()
 	{
  				iTween.MoveTo(gameObject,iTween.Hash("x", 12.78f, "easeType", iTween.EaseType.easeOutQuad,"time",30f));
