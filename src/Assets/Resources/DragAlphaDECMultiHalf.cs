@@ -284,7 +284,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                     {
                                         starsOnAlphaDecrease.transform.position = rectSpr.transform.position;
                                     }
-                                    spr1.transform.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar1));
+                                    spr1.color = new Color(1, 1, 1, (1 - alphaVar1));
 									if( gameObject.transform.name == "duster" || gameObject.transform.name == "mopeTool")
 									GameObject.Find(spr1.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar1));
 									if( gameObject.transform.name == "toyBrush")
@@ -405,7 +405,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                             starsOnAlphaDecrease.Play();
                                         }
                                     }
-                                    spr2.transform.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar2));
+                                    spr2.color = new Color(1, 1, 1, (1 - alphaVar2));
 									if( gameObject.transform.name == "duster" || gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr2.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar2));
 									if( gameObject.transform.name == "toyBrush")
@@ -530,7 +530,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                             starsOnAlphaDecrease.Play();
                                         }
                                     }
-                                    spr3.transform.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar3));
+                                    spr3.color = new Color(1, 1, 1, (1 - alphaVar3));
 									if( gameObject.transform.name == "duster" || gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr3.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar3));
 									if( gameObject.transform.name == "toyBrush")
@@ -651,7 +651,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                             starsOnAlphaDecrease.Play();
                                         }
                                     }
-                                    spr4.transform.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar4));
+                                    spr4.color = new Color(1, 1, 1, (1 - alphaVar4));
 									if( gameObject.transform.name == "duster" || gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr4.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar4));
 									if( gameObject.transform.name == "toyBrush")
@@ -771,7 +771,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                             starsOnAlphaDecrease.Play();
                                         }
                                     }
-                                    spr5.transform.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar5));
+                                    spr5.color = new Color(1, 1, 1, (1 - alphaVar5));
                                     if( gameObject.transform.name == "duster" || gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr5.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar5));
 									if( gameObject.transform.name == "toyBrush")
@@ -872,7 +872,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                             starsOnAlphaDecrease.Play();
                                         }
                                     }
-                                    spr6.transform.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar6));
+                                    spr6.color = new Color(1, 1, 1, (1 - alphaVar6));
                                     if( gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr6.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar6));
 									if( gameObject.transform.name == "toyBrush")
@@ -972,7 +972,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                             starsOnAlphaDecrease.Play();
                                         }
                                     }
-                                    spr7.transform.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar7));
+                                    spr7.color = new Color(1, 1, 1, (1 - alphaVar7));
 									if( gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr7.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar7));
 									if( gameObject.transform.name == "toyBrush")
@@ -1070,7 +1070,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                             starsOnAlphaDecrease.Play();
                                         }
                                     }
-                                    spr8.transform.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar8));
+                                    spr8.color = new Color(1, 1, 1, (1 - alphaVar8));
                                     if (gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr8.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar8));
 									if( gameObject.transform.name == "toyBrush")
@@ -1169,7 +1169,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                             starsOnAlphaDecrease.Play();
                                         }
                                     }
-                                    spr9.transform.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar9));
+                                    spr9.color = new Color(1, 1, 1, (1 - alphaVar9));
                                     if( gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr9.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar9));
 									if( gameObject.transform.name == "toyBrush")
@@ -1257,7 +1257,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                         }
                                     }
                                     if (starsOnAlphaDecrease != null) { starsOnAlphaDecrease.transform.position = rectSpr.transform.position; }
-                                    spr10.transform.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar10));
+                                    spr10.color = new Color(1, 1, 1, (1 - alphaVar10));
                                     if( gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr10.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar10));
                                 }
@@ -1329,7 +1329,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                         }
                                     }
                                     if (starsOnAlphaDecrease != null) { starsOnAlphaDecrease.transform.position = rectSpr.transform.position; }
-                                    spr11.transform.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar11));
+                                    spr11.color = new Color(1, 1, 1, (1 - alphaVar11));
                                     if( gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr11.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar11));
                                 }
@@ -1400,7 +1400,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                         }
                                     }
                                     if (starsOnAlphaDecrease != null) { starsOnAlphaDecrease.transform.position = rectSpr.transform.position; }
-                                    spr12.transform.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar12));
+                                    spr12.color = new Color(1, 1, 1, (1 - alphaVar12));
                                 }
                             }
                         }
@@ -1470,7 +1470,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                         }
                                     }
                                     if (starsOnAlphaDecrease != null) { starsOnAlphaDecrease.transform.position = rectSpr.transform.position; }
-                                    spr13.transform.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar13));
+                                    spr13.color = new Color(1, 1, 1, (1 - alphaVar13));
                                 }
                             }
                         }
@@ -1540,7 +1540,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                         }
                                     }
                                     if (starsOnAlphaDecrease != null) { starsOnAlphaDecrease.transform.position = rectSpr.transform.position; }
-                                    spr14.transform.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar14));
+                                    spr14.color = new Color(1, 1, 1, (1 - alphaVar14));
                                 }
                             }
                         }
@@ -1610,7 +1610,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                         }
                                     }
                                     if (starsOnAlphaDecrease != null) { starsOnAlphaDecrease.transform.position = rectSpr.transform.position; }
-                                    spr15.transform.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar15));
+                                    spr15.color = new Color(1, 1, 1, (1 - alphaVar15));
                                 }
                             }
                         }

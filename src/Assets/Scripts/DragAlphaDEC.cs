@@ -60,7 +60,7 @@ public class DragAlphaDEC : MonoBehaviour {
 								alphaVar += 0.005f;
 								if(!sound.isPlaying)
 								  		sound.Play();
-								spr.transform.GetComponent<tk2dSprite>().color = new Color (1,1,1, 1-alphaVar);
+								spr.color = new Color (1,1,1, 1-alphaVar);
 						}
 				}
 			
