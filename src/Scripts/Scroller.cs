@@ -18,7 +18,7 @@ public class Scroller : MonoBehaviour {
 	
 	#region Mouse Event
 	void OnMouseDown() {
-		offset = (gameObject.transform.position) - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
+		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 		 Screen.showCursor = false;
 		 Debug.Log("tpuchDown") ;
 		if (ActionDownEvent != null)
