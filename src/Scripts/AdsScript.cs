@@ -31,7 +31,7 @@ public class AdsScript : MonoBehaviour {
 	public bool allAppsInstalled(){
 		bool isInstalled=true;
 		for(int i=0; i<myStatus.Count; i++){
-			if(!(bool)(myStatus[i])){
+			if(!(bool)myStatus[i]){
 				isInstalled=false;
 				break;
 			}

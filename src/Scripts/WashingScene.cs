@@ -87,7 +87,7 @@ public class WashingScene : MonoBehaviour {
 		//Checking the position of the toys that have been dragged//
 		if(isDragAdded){
 			for(int i=0; i<8; i++){
-				GameObject go=(GameObject)(btoy[i]);
+				GameObject go=(GameObject)btoy[i];
 				if(go.transform.position.x>0.114517f && go.transform.position.y> -1.138286f && go.transform.position.x< 1.570589f && go.transform.position.y<0.1326206f && int.Parse(go.tag)==1){
 					go.tag="2";
 					GameObject.Find("Yeah").GetComponent<AudioSource>().Play();
@@ -105,7 +105,7 @@ public class WashingScene : MonoBehaviour {
 		//Checking position of the toys in machine//
 		if(isWashingDone){
 			for(int i=0; i<8; i++){
-				GameObject go=(GameObject)(mtoy[i]);
+				GameObject go=(GameObject)mtoy[i];
 				if(go.transform.position.x>-3.726567f && go.transform.position.y> -1.896598f && go.transform.position.x< -1.711484f && go.transform.position.y<-1.028993f && int.Parse(go.tag)==1){
 					go.tag="2";
 					GameObject.Find("Yeah").GetComponent<AudioSource>().Play();
@@ -128,7 +128,7 @@ public class WashingScene : MonoBehaviour {
 		GameObject.Find("stars").particleSystem.Play();
 		GameObject.Find("Sparkles").GetComponent<AudioSource>().Play();
 		obj.SetActive(false);
-		GameObject gm=(GameObject)(btoy[i]);
+		GameObject gm=(GameObject)btoy[i];
 		gm.SetActive(true);
 		basketCounter++;
 		if(basketCounter==numberOfObjectsLive){
@@ -193,7 +193,7 @@ public class WashingScene : MonoBehaviour {
 		iTween.RotateTo(GameObject.Find("machineDoorOpen"),iTween.Hash("y",-60,"speed",30f));
 		isWashingDone=true;
 		for(int i=0; i<8; i++){
-			GameObject bgm=(GameObject)(mtoy[i]);
+			GameObject bgm=(GameObject)mtoy[i];
 			if(PlayerPrefsX.GetBool("unlockcat",true) && i==1){
 				bgm.SetActive(false);
 			}
@@ -229,7 +229,7 @@ public class WashingScene : MonoBehaviour {
 		}
 		obj.SetActive(false);
 		obj.transform.position=DragToy.setPosOnUP;
-		GameObject gm=(GameObject)(mtoy[i]);
+		GameObject gm=(GameObject)mtoy[i];
 		gm.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f, 1f);
 		GameObject.Find("Sparkles").GetComponent<AudioSource>().Play();
 		GameObject.Find("stars").transform.position=gm.transform.position;
