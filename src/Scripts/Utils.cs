@@ -77,10 +77,7 @@ public class Utils {
 	}
 	public static void changeSpriteColor(tk2dSprite sprite, float rValue, float gValue, float bValue)
 	{
-		float r = rValue/255;
-		float g = gValue/255;
-		float b = bValue/255;
-		sprite.color = new Color(r, g, b);
+		sprite.color = new Color(rValue/255, gValue/255, bValue/255);
 	}
 	public static void unlockAll()
 	{
