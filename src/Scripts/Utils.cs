@@ -45,35 +45,35 @@ public class Utils {
 	public static void setSpriteColor(tk2dSprite sprite, int colorNum)
 	{
 		if(colorNum == 0)//orange
-			Utils.changeSpriteColor(sprite, 238, 150, 37);
+			changeSpriteColor(sprite, 238, 150, 37);
 		else if(colorNum == 1)//green
-			Utils.changeSpriteColor(sprite, 125, 143, 57);
+			changeSpriteColor(sprite, 125, 143, 57);
 		else if(colorNum == 2)//pink
-			Utils.changeSpriteColor(sprite, 98, 36, 71);
+			changeSpriteColor(sprite, 98, 36, 71);
 		else if(colorNum == 3)
-			Utils.changeSpriteColor(sprite, 189, 0, 6);
+			changeSpriteColor(sprite, 189, 0, 6);
 		else if(colorNum == 4)//dark red
-			Utils.changeSpriteColor(sprite, 212, 41, 35);
+			changeSpriteColor(sprite, 212, 41, 35);
 		else if(colorNum == 5) //darkest Red
-			Utils.changeSpriteColor(sprite, 174, 0, 0);
+			changeSpriteColor(sprite, 174, 0, 0);
 		else if(colorNum == 6) //yellowish green
-			Utils.changeSpriteColor(sprite, 172, 208, 86);
+			changeSpriteColor(sprite, 172, 208, 86);
 		else if(colorNum == 7) //green
-			Utils.changeSpriteColor(sprite, 125, 187, 70);
+			changeSpriteColor(sprite, 125, 187, 70);
 		else if(colorNum == 8)
-			Utils.changeSpriteColor(sprite, 251, 230, 181);
+			changeSpriteColor(sprite, 251, 230, 181);
 		else if(colorNum == 9) //red
-			Utils.changeSpriteColor(sprite, 227, 55, 36);
+			changeSpriteColor(sprite, 227, 55, 36);
 		else if(colorNum == 10) // orange
-			Utils.changeSpriteColor(sprite, 235, 170, 45);
+			changeSpriteColor(sprite, 235, 170, 45);
 		else if(colorNum == 11) // orange
-			Utils.changeSpriteColor(sprite, 252, 149, 31);
+			changeSpriteColor(sprite, 252, 149, 31);
 		else if(colorNum == 12) // red
-			Utils.changeSpriteColor(sprite, 149, 37, 46);
+			changeSpriteColor(sprite, 149, 37, 46);
 		else if(colorNum == 13) // yellow
-			Utils.changeSpriteColor(sprite, 255, 244, 134);
+			changeSpriteColor(sprite, 255, 244, 134);
 		else if(colorNum == 14) // red
-			Utils.changeSpriteColor(sprite, 140, 48, 53);
+			changeSpriteColor(sprite, 140, 48, 53);
 	}
 	public static void changeSpriteColor(tk2dSprite sprite, float rValue, float gValue, float bValue)
 	{
