@@ -41,7 +41,7 @@ public class Dialogbtn : MonoBehaviour {
 
 		Rect createRect(){
 				return new Rect((Camera.main.WorldToScreenPoint(this.transform.position).x - Utils.getX(sprite.GetBounds().size.x*100f)/2),
-				                (Screen.height - Camera.main.WorldToScreenPoint(this.transform.position).y -(Utils.getY(sprite.GetBounds().size.y*100f))/2),
+				                (Screen.height - Camera.main.WorldToScreenPoint(this.transform.position).y - Utils.getY(sprite.GetBounds().size.y*100f)/2),
 				                Utils.getX(sprite.GetBounds().size.x*100f),
 				                Utils.getY(sprite.GetBounds().size.y*100f)
 				                );
