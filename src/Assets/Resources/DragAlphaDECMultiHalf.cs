@@ -146,17 +146,17 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
 				if (gameObject.transform.name == "mopeTool") //MopeToolControl
                 {
                     gameObject.GetComponent<tk2dSpriteAnimator>().Play();
-					GameObject.Find("mopeObj1Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (alphaVar1)));
-					GameObject.Find("mopeObj2Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (alphaVar2)));
-					GameObject.Find("mopeObj3Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (alphaVar3)));
-					GameObject.Find("mopeObj4Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (alphaVar4)));
-					GameObject.Find("mopeObj5Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (alphaVar5)));
-					GameObject.Find("mopeObj6Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (alphaVar6)));
-					GameObject.Find("mopeObj7Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (alphaVar7)));
-					GameObject.Find("mopeObj8Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (alphaVar8)));
-					GameObject.Find("mopeObj9Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (alphaVar9)));
-					GameObject.Find("mopeObj10Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (alphaVar10)));
-					GameObject.Find("mopeObj11Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (alphaVar11)));
+					GameObject.Find("mopeObj1Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar1));
+					GameObject.Find("mopeObj2Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar2));
+					GameObject.Find("mopeObj3Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar3));
+					GameObject.Find("mopeObj4Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar4));
+					GameObject.Find("mopeObj5Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar5));
+					GameObject.Find("mopeObj6Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar6));
+					GameObject.Find("mopeObj7Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar7));
+					GameObject.Find("mopeObj8Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar8));
+					GameObject.Find("mopeObj9Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar9));
+					GameObject.Find("mopeObj10Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar10));
+					GameObject.Find("mopeObj11Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar11));
 
 				}
             }
@@ -167,11 +167,11 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
 				if (gameObject.transform.name == "duster")      //DustureControll
                 {
                     gameObject.GetComponent<tk2dSpriteAnimator>().Play();
-					GameObject.Find("dusterObj1Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (alphaVar1)));
-					GameObject.Find("dusterObj2Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (alphaVar2)));
-					GameObject.Find("dusterObj3Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (alphaVar3)));
-					GameObject.Find("dusterObj4Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (alphaVar4)));
-					GameObject.Find("dusterObj5Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (alphaVar5)));
+					GameObject.Find("dusterObj1Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar1));
+					GameObject.Find("dusterObj2Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar2));
+					GameObject.Find("dusterObj3Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar3));
+					GameObject.Find("dusterObj4Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar4));
+					GameObject.Find("dusterObj5Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar5));
                 }
             }
             #endregion
@@ -288,7 +288,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
 									if( gameObject.transform.name == "duster" || gameObject.transform.name == "mopeTool")
 									GameObject.Find(spr1.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar1));
 									if( gameObject.transform.name == "toyBrush")
-									GameObject.Find("brushInd1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*(alphaVar1))+decreasingVal));
+									GameObject.Find("brushInd1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*alphaVar1)+decreasingVal));
 									
 									if (gameObject.transform.name == "pimplePin")
                                     {
@@ -409,7 +409,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
 									if( gameObject.transform.name == "duster" || gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr2.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar2));
 									if( gameObject.transform.name == "toyBrush")
-									GameObject.Find("brushInd2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*(alphaVar2))+decreasingVal));
+									GameObject.Find("brushInd2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*alphaVar2)+decreasingVal));
 									
 									if (gameObject.transform.name == "pimplePin")
                                     {
@@ -534,7 +534,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
 									if( gameObject.transform.name == "duster" || gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr3.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar3));
 									if( gameObject.transform.name == "toyBrush")
-									GameObject.Find("brushInd3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*(alphaVar3))+decreasingVal));
+									GameObject.Find("brushInd3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*alphaVar3)+decreasingVal));
 									
 									if (gameObject.transform.name == "pimplePin")
                                     {
@@ -655,7 +655,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
 									if( gameObject.transform.name == "duster" || gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr4.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar4));
 									if( gameObject.transform.name == "toyBrush")
-									GameObject.Find("brushInd4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*(alphaVar4))+decreasingVal));
+									GameObject.Find("brushInd4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*alphaVar4)+decreasingVal));
 									
 									if (gameObject.transform.name == "pimplePin")
                                     {
@@ -775,7 +775,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                     if( gameObject.transform.name == "duster" || gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr5.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar5));
 									if( gameObject.transform.name == "toyBrush")
-									GameObject.Find("brushInd5").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*(alphaVar5))+decreasingVal));
+									GameObject.Find("brushInd5").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*alphaVar5)+decreasingVal));
 									
                                 }
                             }
@@ -876,7 +876,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                     if( gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr6.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar6));
 									if( gameObject.transform.name == "toyBrush")
-									GameObject.Find("brushInd6").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*(alphaVar6))+decreasingVal));
+									GameObject.Find("brushInd6").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*alphaVar6)+decreasingVal));
 									
                                 }
                             }
@@ -976,7 +976,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
 									if( gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr7.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar7));
 									if( gameObject.transform.name == "toyBrush")
-									GameObject.Find("brushInd7").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*(alphaVar7))+decreasingVal));
+									GameObject.Find("brushInd7").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*alphaVar7)+decreasingVal));
                                 }
                             }
                         }
@@ -1074,7 +1074,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                     if (gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr8.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar8));
 									if( gameObject.transform.name == "toyBrush")
-									GameObject.Find("brushInd8").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*(alphaVar8))+decreasingVal));
+									GameObject.Find("brushInd8").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*alphaVar8)+decreasingVal));
                                 }
                             }
                         }
@@ -1173,7 +1173,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                                     if( gameObject.transform.name == "mopeTool")
                                     GameObject.Find(spr9.transform.name+ "Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - alphaVar9));
 									if( gameObject.transform.name == "toyBrush")
-									GameObject.Find("brushInd9").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*(alphaVar9))+decreasingVal));
+									GameObject.Find("brushInd9").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (1 - (2*alphaVar9)+decreasingVal));
                                 }
 
                             }
@@ -1652,7 +1652,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
                 }
                
 				for(int i = 1; i < 10;i++){
-				GameObject.Find("brushInd"+i).GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (0));
+				GameObject.Find("brushInd"+i).GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 				}
             }
         }
@@ -1663,7 +1663,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
             {
                 gameObject.GetComponent<tk2dSpriteAnimator>().StopAndResetFrame();
 				for(int i = 1; i < 12;i++){
-				GameObject.Find("mopeObj"+i+"Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (0));
+				GameObject.Find("mopeObj"+i+"Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 				}
                 if (starsOnAlphaDecrease.isPlaying)
                 {
@@ -1677,11 +1677,11 @@ public class DragAlphaDECMultiHalf : MonoBehaviour
             if (gameObject.transform.name == "duster")
             {
                 gameObject.GetComponent<tk2dSpriteAnimator>().StopAndResetFrame();
-				GameObject.Find("dusterObj1Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (0));
-				GameObject.Find("dusterObj2Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (0));
-				GameObject.Find("dusterObj3Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (0));
-				GameObject.Find("dusterObj4Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (0));
-				GameObject.Find("dusterObj5Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, (0));
+				GameObject.Find("dusterObj1Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+				GameObject.Find("dusterObj2Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+				GameObject.Find("dusterObj3Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+				GameObject.Find("dusterObj4Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+				GameObject.Find("dusterObj5Ind").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                 if (starsOnAlphaDecrease.isPlaying)
                 {
                     starsOnAlphaDecrease.Stop();
