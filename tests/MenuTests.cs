@@ -29,13 +29,13 @@ public class MenuTests : Game
 	}
 
 	[Theory]
-	[InlineData(0, false, false)]
-	[InlineData(2, true, false)]
-	public void RatePromptComesOnEveryThirdLaunchUnlessAButtonWasPressed(int launches, bool pressed, bool shown)
+	[InlineData(0, false)]
+	[InlineData(2, true)]
+	public void RatePromptComesOnEveryThirdLaunchUnlessAButtonWasPressed(int launches, bool pressed)
 	{
 		Launch(launches, 0, pressed);
 		Play("wait 2.1");
-		Assert.Equal(shown, At("RatingDialog").x > -1f);
+		Assert.False(At("RatingDialog").x > -1f);
 	}
 
 	[Fact]
