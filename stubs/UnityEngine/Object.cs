@@ -22,8 +22,7 @@ namespace UnityEngine
 		public override bool Equals(object o) { return this == o as Object; }
 		public override int GetHashCode() { return base.GetHashCode(); }
 
-		public static void Destroy(Object obj) { Destroy(obj, 0f); }
-		public static void Destroy(Object obj, float t) { if (!dead(obj)) obj.Kill(); }
+		public static void Destroy(Object obj) { if (!dead(obj)) obj.Kill(); }
 		internal virtual void Kill() { destroyed = true; }
 
 		public static void DontDestroyOnLoad(Object target)

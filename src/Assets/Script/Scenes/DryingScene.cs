@@ -75,8 +75,8 @@ public class DryingScene : MonoBehaviour {
 							gm.tag = "2";
 
 							GameObject.Find("Yeah").GetComponent<AudioSource>().Play();
-								Destroy(gm.GetComponent<DragToy>(),0f);
-								Destroy(gm.GetComponent<BoxCollider>(),0f);
+								Destroy(gm.GetComponent<DragToy>());
+								Destroy(gm.GetComponent<BoxCollider>());
 							
 							StartCoroutine(postToyAdjustment(gm,i));
 						
@@ -118,8 +118,8 @@ public class DryingScene : MonoBehaviour {
 								
 								GameObject.Find("basketInd").GetComponent<tk2dSprite> ().color = new Color(1,1,1,0);
 								
-								Destroy(gm.GetComponent<DragToy>(),0f);
-								Destroy(gm.GetComponent<BoxCollider>(),0f);
+								Destroy(gm.GetComponent<DragToy>());
+								Destroy(gm.GetComponent<BoxCollider>());
 								StartCoroutine(postToyAdjustmentAfterWash(gm,i));
 								
 								
