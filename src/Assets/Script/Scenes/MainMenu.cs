@@ -52,24 +52,24 @@ public class MainMenu : MonoBehaviour {
 		StartCoroutine (ShakeSprite(GameObject.Find("spr").GetComponent<JellySprite>()));
 	}
 
-	IEnumerator ShakeSprite(JellySprite m_JellySprite)
+	IEnumerator ShakeSprite(JellySprite jellySprite)
 	{
 
 	
-		float m_MinJumpForce = 100.22f;
-		float m_MaxJumpForce = 90.80f;
+		float minJumpForce = 100.22f;
+		float maxJumpForce = 90.80f;
 		
-		Vector2 m_MinJumpVector = new Vector2 (1.63f,1.66f);
+		Vector2 minJumpVector = new Vector2 (1.63f,1.66f);
 		
-		Vector2 m_MaxJumpVector = new Vector2(.19f,.75f);
+		Vector2 maxJumpVector = new Vector2(.19f,.75f);
 
 		Vector2 jumpVector = Vector2.zero;
-		jumpVector.x = Random.Range(m_MinJumpVector.x,m_MaxJumpVector.x);
-		jumpVector.y = Random.Range(m_MinJumpVector.y,m_MaxJumpVector.y);
+		jumpVector.x = Random.Range(minJumpVector.x,maxJumpVector.x);
+		jumpVector.y = Random.Range(minJumpVector.y,maxJumpVector.y);
 		
 		jumpVector.Normalize();
 		
-		m_JellySprite.AddForce(jumpVector * Random.Range(m_MinJumpForce,m_MaxJumpForce));
+		jellySprite.AddForce(jumpVector * Random.Range(minJumpForce,maxJumpForce));
 		
 		
 		yield return new WaitForSeconds (1f);
