@@ -152,13 +152,13 @@ public class FSCMainScript : MonoBehaviour
 				{
 					GameManager.Instance.isDialogVisible=true;
 					  PlayerPrefsX.SetBool("unlocklion",false);
-					StartCoroutine(onInjection());
+					StartCoroutine(onCongo1());
 				}
 				if( PlayerPrefs.GetInt("facebook_dialog",0) == 6)
 				{
 					GameManager.Instance.isDialogVisible=true;
 					PlayerPrefsX.SetBool("unlockrhino",false);
-					StartCoroutine(onInjection2());
+					StartCoroutine(onCongo2());
 				}
 			}
 			else
@@ -232,7 +232,7 @@ public class FSCMainScript : MonoBehaviour
 	#endregion
 	
 	
-	IEnumerator onInjection()
+	IEnumerator onCongo1()
 	{
 		yield return new WaitForSeconds(0.1f);
 			iTween.MoveTo(GameObject.Find("congo1"),iTween.Hash("x",0f,"easeType",iTween.EaseType.easeInOutElastic,"time",0.5f));
@@ -240,7 +240,7 @@ public class FSCMainScript : MonoBehaviour
 			iTween.MoveTo(GameObject.Find("congo1"),iTween.Hash("x",-15f,"easeType",iTween.EaseType.easeInOutElastic,"time",0.5f));
 		GameManager.Instance.isDialogVisible=false;
 	}
-	IEnumerator onInjection2()
+	IEnumerator onCongo2()
 	{
 		yield return new WaitForSeconds(0.1f);
 		iTween.MoveTo(GameObject.Find("congo2"),iTween.Hash("x",0f,"easeType",iTween.EaseType.easeInOutElastic,"time",0.5f));

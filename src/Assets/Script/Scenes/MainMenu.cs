@@ -129,7 +129,7 @@ public class MainMenu : MonoBehaviour {
 			
 			GameObject.Find ("Count").GetComponent<tk2dTextMesh> ().text = "" + (3 - PlayerPrefs.GetInt ("lastscene", 0));
 			
-			StartCoroutine (onInjection ());
+			StartCoroutine (onFbDialog ());
 			
 		} else if (PlayerPrefs.GetInt ("lastscene", 0) == 3 || PlayerPrefs.GetInt ("lastscene", 0) < 6) {
 			sd.SetActive (true);
@@ -139,11 +139,11 @@ public class MainMenu : MonoBehaviour {
 				sd.SetActive(false);
 			}
 			GameObject.Find ("Count").GetComponent<tk2dTextMesh> ().text = "" + (6 - PlayerPrefs.GetInt ("lastscene", 0));
-			StartCoroutine (onInjection ());
+			StartCoroutine (onFbDialog ());
 		}
 	}
 	
-	IEnumerator onInjection()
+	IEnumerator onFbDialog()
 	{
 		yield return new WaitForSeconds (.1f);
 		
