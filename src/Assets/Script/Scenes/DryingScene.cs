@@ -218,7 +218,7 @@ public class DryingScene : MonoBehaviour {
 		GameObject.Find ("stars").transform.position = rgm.transform.position;
 		GameObject.Find ("stars").particleSystem.Play ();
 		
-		rgm.AddComponent ("ButtonEffect");
+		rgm.AddComponent<ButtonEffect> ();
 
 		yield return new WaitForSeconds(.5f);
 		GameObject.Find ("rToyp" + (i + 1)).particleSystem.Play ();
@@ -258,7 +258,7 @@ public class DryingScene : MonoBehaviour {
 		
 		iTween.MoveTo(GameObject.Find("basketInd"),iTween.Hash("position",GameObject.Find("postendPoint").transform.position,"loopType",iTween.LoopType.pingPong,"time",1f));
 		
-		rgm.AddComponent ("DragToy");
+		rgm.AddComponent<DragToy> ();
 	}
 
 
@@ -303,7 +303,7 @@ public class DryingScene : MonoBehaviour {
 				curr_rtoy.SetActive(false);
 			}
 			
-			curr_btoy.AddComponent("DragToy");
+			curr_btoy.AddComponent<DragToy>();
 			
 			btoy.Add(curr_btoy);
 			
